@@ -51,7 +51,7 @@ namespace Varwin
 		    blocklyLogger_XgJ_BCvSXNbHMaNj_c9c.Log("#g/N{1A}t|tu:aC9gy,W");
 		    point.GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>().GrabbingSetter = Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour.Grabbing.Grabbable;
 		    blocklyLogger_XgJ_BCvSXNbHMaNj_c9c.Log("Qhl.6X)Vl7H)=BvbtgpT");
-		    point.GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.On;
+		    point.GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Obstacle;
 		    blocklyLogger_XgJ_BCvSXNbHMaNj_c9c.Log("8{-HXNyrP)I1vZ5M$8s6");
 		    Itog.Value = VMath.Sum(Itog.Value, 1);
 		    BlocklyLogger.ExitScope(blocklyLogger_XgJ_BCvSXNbHMaNj_c9c);

@@ -20,6 +20,9 @@ namespace Varwin.Types.holder1_37798df34ab642029bcaa980cac0d4fd
 
     public partial class holder1Wrapper : Varwin.Wrapper
     {
+        public readonly Varwin.Public.VarwinObjectDescriptor VarwinObjectDescriptor;
+        public readonly holder1 holder1_0;
+
         public holder1Wrapper(global::UnityEngine.GameObject gameObject)
                 : base(gameObject)
             {

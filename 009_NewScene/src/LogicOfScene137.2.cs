@@ -35,7 +35,7 @@ namespace Varwin
 				logger.Log("88WuLZHA9M;UBSKw9ZCz");
 
 				// Установить хватание на [58 box], значение Включен
-				((dynamic)Collection.Get(135).GetBehaviour<InteractionBehaviour>()).GrabbingSetter = InteractionBehaviour.Grabbing.Enabled;
+				((dynamic)Collection.Get(135).GetBehaviour<InteractionBehaviour>()).GrabbingSetter = InteractionBehaviour.Grabbing.NotGrabbable;
 				logger.Log("Bg@eN`M@QA4gsZR{Yj1q");
 
 				// [zona_balka_2] := 1
@@ -43,7 +43,7 @@ namespace Varwin
 				logger.Log("sNZfo4o~Cu4i0c4knl[P");
 
 				// Установить препятствие на [58 box], значение Включен
-				((dynamic)Collection.Get(135).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = PhysicsBehaviour.Obstacle.Enabled;
+				((dynamic)Collection.Get(135).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = PhysicsBehaviour.Obstacle.Obstacle;
 				logger.Log("B!9@a?XQ=DgEF7E)_tW,");
 
 				// Двигать [Zone_1] до точки со скоростью 5
@@ -76,7 +76,7 @@ namespace Varwin
 				logger.Log("uT(!mksI*3:^A-Y_4T,~");
 
 				// Установить кинематику на [Zone_1], значение Выключен
-				((dynamic)Collection.Get(143).GetBehaviour<PhysicsBehaviour>()).KinematicSetter = PhysicsBehaviour.Kinematic.Disabled;
+				((dynamic)Collection.Get(143).GetBehaviour<PhysicsBehaviour>()).KinematicSetter = PhysicsBehaviour.Kinematic.Kinematic;
 				logger.Log("}t2ODOne_z3Vz]5pPt^G");
 
 				// [Peremenoya4] := 1
@@ -102,11 +102,11 @@ namespace Varwin
 				logger.Log("sBgi1H*._N@WRId^888$");
 
 				// Установить кинематику на [Zone_1], значение Включен
-				((dynamic)Collection.Get(143).GetBehaviour<PhysicsBehaviour>()).KinematicSetter = PhysicsBehaviour.Kinematic.Enabled;
+				((dynamic)Collection.Get(143).GetBehaviour<PhysicsBehaviour>()).KinematicSetter = PhysicsBehaviour.Kinematic.NotKinematic;
 				logger.Log("pq~k/}iEGGW}:y/]Ao`o");
 
 				// Установить препятствие на [Zone_1], значение Выключен
-				((dynamic)Collection.Get(143).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = PhysicsBehaviour.Obstacle.Disabled;
+				((dynamic)Collection.Get(143).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = PhysicsBehaviour.Obstacle.Nonobstacle;
 			}
 			BlocklyLogger.ExitScope(logger);
 			yield break;

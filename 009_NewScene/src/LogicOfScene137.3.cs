@@ -17,11 +17,11 @@ namespace Varwin
 				logger.Log("l!AicCJVcZ2[;?wB`i%4");
 				yield return StartCoroutine((Collection.Get(56) as dynamic).ConnectWithAnimation(Collection.Get(67), 3));
 				logger.Log("owAw0*/WpM.-_-;sbm=%");
-				Collection.Get(145).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>().GrabbingSetter = Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour.Grabbing.Unavailable;
+				Collection.Get(145).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>().GrabbingSetter = Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour.Grabbing.NotGrabbable;
 				logger.Log("8*]weP#Zj/5|0:f}$[~f");
 				zona_balka_2.Value = 2;
 				logger.Log("-ehz:Z1!!LK(j3c+wY_s");
-				Collection.Get(145).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Enabled;
+				Collection.Get(145).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Obstacle;
 				logger.Log("Mgas-y=UN@yO~C,bzz/X");
 				yield return StartCoroutine((Collection.Get(147).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).MoveToObjectAtSpeed(Collection.Get(99), 5));
 				logger.Log("S:[]K_W=.6mB+uH^_LlY");
@@ -43,7 +43,7 @@ namespace Varwin
 			if(VCompare.NotEmpty(VCompare.Equals(Collection.Get(147), zoneTarget)))
 			{
 				logger.Log("5Phd6@pz5`-a@.mS8ljS");
-				Collection.Get(147).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().KinematicSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Kinematic.Disabled;
+				Collection.Get(147).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().KinematicSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Kinematic.Kinematic;
 				logger.Log("^]u*ht7`_H_JiT%TbYjm");
 				Peremenonya6.Value = 1;
 				logger.Log("W[l6?l$t+Ex578l;Hu+}");
@@ -62,9 +62,9 @@ namespace Varwin
 			if(VCompare.NotEmpty(VCompare.Equals(Collection.Get(147), zoneTarget)))
 			{
 				logger.Log("j(wK5F7kfzpZOMs[qN%T");
-				Collection.Get(147).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().KinematicSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Kinematic.Enabled;
+				Collection.Get(147).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().KinematicSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Kinematic.NotKinematic;
 				logger.Log("rKe*+}:NWFw#^zy+;px=");
-				Collection.Get(147).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Disabled;
+				Collection.Get(147).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Nonobstacle;
 			}
 			BlocklyLogger.ExitScope(logger);
 			yield break;

@@ -22,9 +22,9 @@ __scope_logger.Log("^Jti9`rp8j)XMY[i1,:t");
 __scope_logger.Log("foO?}H*knk:y}2%]?2?y");
                 yield return this.StartCoroutine(Collection.Get(150).ConnectWithAnimation(Collection.Get(45), 3));
 __scope_logger.Log("LEDIi6Xzs)MS4V$%(`/5");
-                Collection.Get(149).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>().GrabbingSetter = InteractionBehaviour.Grabbing.Interactable;
+                Collection.Get(149).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>().GrabbingSetter = InteractionBehaviour.Grabbing.NotGrabbable;
 __scope_logger.Log("Kqcv!fu2*;J5d*oCLR#4");
-                Collection.Get(149).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = PhysicsBehaviour.Obstacle.Use;
+                Collection.Get(149).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = PhysicsBehaviour.Obstacle.Obstacle;
 __scope_logger.Log("~+N8Ao+gz^q~c$WGJ*Kr");
                 Zona_balka22.Value = 1;
 __scope_logger.Log("uR}!/!-wf6[ILhuNCleb");
@@ -43,9 +43,9 @@ __scope_logger.Log("%ZJ-]~lr}z+u/M:3T0;]");
             if (VCompare.NotEmpty(VCompare.Equals(Collection.Get(149), zoneTarget)))
             {
             __scope_logger.Log("jRO/C*2g;VFY9:)qKwFb");
-                Collection.Get(149).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().KinematicSetter = PhysicsBehaviour.Kinematic.On;
+                Collection.Get(149).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().KinematicSetter = PhysicsBehaviour.Kinematic.NotKinematic;
 __scope_logger.Log("+[(-_8y?0!NKxcoxKu9v");
-                Collection.Get(149).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = PhysicsBehaviour.Obstacle.Off;
+                Collection.Get(149).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = PhysicsBehaviour.Obstacle.Nonobstacle;
             }
             BlocklyLogger.ExitScope(__scope_logger);
             yield break;
@@ -57,7 +57,7 @@ __scope_logger.Log("m.MG)$LNpF@wDav4D^Dm");
             if (VCompare.NotEmpty(VCompare.Equals(Collection.Get(153), zoneTarget)))
             {
             __scope_logger.Log("qwdW,mdcLL)8GzYEMNlh");
-                Collection.Get(153).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().KinematicSetter = PhysicsBehaviour.Kinematic.Off;
+                Collection.Get(153).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().KinematicSetter = PhysicsBehaviour.Kinematic.Kinematic;
 __scope_logger.Log("P}tmF2}N}0X]6%HCUi*s");
                 Peremenoya8.Value = 1;
 __scope_logger.Log("tQn@An@/{s4YtB+uA{IC");

@@ -4,11 +4,8 @@ using UnityEngine;
 using Varwin.Core.Behaviours;
 using Varwin.Core.Behaviours.ConstructorLib;
 namespace Varwin {
-public class LogicOfScene137 : SceneLogic
+public partial class LogicOfScene137 : SceneLogic
 {
-    private SceneLogic.LogicVariable Etap;
-    private SceneLogic.LogicVariable Peremenoya3;
-
     // Входим в зону 2
     private IEnumerator Zone_0_ObjectEnteredHandler6(Wrapper zoneTarget, Wrapper sender)
     {

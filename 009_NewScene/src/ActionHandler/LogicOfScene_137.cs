@@ -16,7 +16,7 @@ namespace Varwin
                 logger.Log("HvaPIK~P~DS)3)F_ED$C");
                 Varwin.Collection.Get(159).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>().GrabbingSetter = Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour.Grabbing.NotGrabbable;
                 logger.Log("[)$pTg_?q]9iLO=lp;7l");
-                Varwin.Collection.Get(159).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.DoNotCast;
+                Varwin.Collection.Get(159).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Obstacle;
                 logger.Log("q=r37[:~2A#wL+%0{=~3");
                 zona_balka_2.Value = 2;
                 logger.Log("P8clc[M|E7;gL]luMGWi");

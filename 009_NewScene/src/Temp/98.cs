@@ -1,8 +1,8 @@
 using System.Collections;
 using UnityEngine;
 using Varwin;
-using Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour;
-using Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour;
+using static Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour;
+using static Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour;
 using Varwin.Types.VarwinAudio_5224d1b14af24efa86f01b8fcc1065c3;
 using Varwin.Public;
 using Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2;

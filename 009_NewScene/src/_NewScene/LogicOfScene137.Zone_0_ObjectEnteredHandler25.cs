@@ -22,9 +22,9 @@ namespace Varwin
                 __loggerBlockScope.Log("D(OBS_xJ}c*6q0OzQDRH");
                 yield return StartCoroutine(Collection.Get(157).ConnectWithAnimation(Collection.Get(69), 3));
                 __loggerBlockScope.Log("]i7$Uk}Y=!Vpx@%~oG2q");
-                Collection.Get(156).GetBehaviour<InteractionBehaviour>().GrabbingSetter = InteractionBehaviour.Grabbing.FreeGrabbing;
+                Collection.Get(156).GetBehaviour<InteractionBehaviour>().GrabbingSetter = InteractionBehaviour.Grabbing.NotGrabbable;
                 __loggerBlockScope.Log("n0q8MJ0(Pcj/vB6|3?-{");
-                Collection.Get(156).GetBehaviour<PhysicsBehaviour>().ObstacleSetter = PhysicsBehaviour.Obstacle.On;
+                Collection.Get(156).GetBehaviour<PhysicsBehaviour>().ObstacleSetter = PhysicsBehaviour.Obstacle.Obstacle;
                 __loggerBlockScope.Log("j3DZ.T:r2J*/.raO;Ox[");
                 Zona_balka1.Value = 2;
                 __loggerBlockScope.Log("RE+J5a,vA![tF@svy+#i");

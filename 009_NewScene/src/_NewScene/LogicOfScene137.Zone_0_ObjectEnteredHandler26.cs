@@ -18,7 +18,7 @@ namespace Varwin
             if (VCompare.NotEmpty(VCompare.Equals(Collection.Get(159), zoneTarget)))
             {
                 __loggerBlockScope.Log("6^(/D5v#VJdIV(F*?v-3");
-                Collection.Get(159).GetBehaviour<PhysicsBehaviour>().KinematicSetter = PhysicsBehaviour.Kinematic.Off;
+                Collection.Get(159).GetBehaviour<PhysicsBehaviour>().KinematicSetter = PhysicsBehaviour.Kinematic.Kinematic;
                 __loggerBlockScope.Log("tjPp~Z$Hx%/$:{K:/m.g");
                 Peremenoya10.Value = 1;
                 __loggerBlockScope.Log("B!UY)]e`VjVt-qVd`ZXB");

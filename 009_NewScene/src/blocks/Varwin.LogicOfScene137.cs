@@ -11,14 +11,8 @@ namespace Varwin
     using Color = UnityEngine.Color;
     using Object = UnityEngine.Object;
 
-    public class LogicOfScene137 : SceneLogic
+    public partial class LogicOfScene137 : SceneLogic
     {
-        private LogicVariable Etap;
-
-        private LogicVariable Peremennoya7;
-
-        private LogicVariable Zona_palka32;
-
         private IEnumerator Zone_0_ObjectEnteredHandler18(Wrapper zoneTarget, Wrapper sender)
         {
             var logger = BlocklyLogger.EnterScope(",w^^At;Pha(?sP2N2H^l");
@@ -30,11 +24,11 @@ namespace Varwin
                 logger.Log("P[tmq2J|2LHg@?7#=2P;");
                 yield return StartCoroutine(((dynamic) Collection.Get(84)).ConnectWithAnimation(Collection.Get(43), 3));
                 logger.Log("f?;jX$-RzZ8s~F*PHb@E");
-                ((dynamic) Collection.Get(147).GetBehaviour<InteractionBehaviour>()).GrabbingSetter = InteractionBehaviour.Grabbing.No;
+                ((dynamic) Collection.Get(147).GetBehaviour<InteractionBehaviour>()).GrabbingSetter = InteractionBehaviour.Grabbing.NotGrabbable;
                 logger.Log("vs8YrJtA7@B~h%0cL=f,");
                 yield return StartCoroutine(((dynamic) Collection.Get(149).GetBehaviour<MotionBehaviour>()).MoveToObjectAtSpeed(Collection.Get(99), 5));
                 logger.Log("CG4#Bjc8GPZf!cYD;=pI");
-                ((dynamic) Collection.Get(147).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = PhysicsBehaviour.Obstacle.Grab;
+                ((dynamic) Collection.Get(147).GetBehaviour<PhysicsBehaviour>()).ObstacleSetter = PhysicsBehaviour.Obstacle.Obstacle;
                 logger.Log("Fl[P%b}#p3SHm1uAuis}");
                 Zona_palka32.Value = 1;
                 logger.Log("|{kr}Nc(oa@q(uG}98_!");
@@ -55,7 +49,7 @@ namespace Varwin
             if ((bool) VCompare.NotEmpty(VCompare.Equals(Collection.Get(149), zoneTarget)))
             {
                 logger.Log("Qj)yxT8CC$mdl2b!=sdl");
-                ((dynamic) Collection.Get(149).GetBehaviour<PhysicsBehaviour>()).KinematicSetter = PhysicsBehaviour.Kinematic.No;
+                ((dynamic) Collection.Get(149).GetBehaviour<PhysicsBehaviour>()).KinematicSetter = PhysicsBehaviour.Kinematic.Kinematic;
                 logger.Log("|!MgGBc.ulJFeEyH#`|t");
                 Peremennoya7.Value = 1;
                 logger.Log("jlIiQqDKyFFvX((m0RVq");

@@ -25,7 +25,7 @@ namespace Varwin
 				__logger.Log("k+*lS)ayMF9nIDw6MlHV");
 				Collection.Get(36).Deactivate();
 				__logger.Log("3YNNGl]F}F:@9*J_XFq|");
-				Collection.Get(138).GetBehaviour<InteractionBehaviour>().GrabbingSetter = InteractionBehaviour.Grabbing.Nongrabable;
+				Collection.Get(138).GetBehaviour<InteractionBehaviour>().GrabbingSetter = InteractionBehaviour.Grabbing.NotGrabbable;
 				__logger.Log("TSU2?Lx!_/U)~Fq)|~{y");
 				Collection.Get(138).GetBehaviour<PhysicsBehaviour>().ObstacleSetter = PhysicsBehaviour.Obstacle.Obstacle;
 				__logger.Log("wiC=mcG{rmt7D)E?P]}R");
@@ -47,7 +47,7 @@ namespace Varwin
 			if (VCompare.NotEmpty(VCompare.Equals(Collection.Get(140), zoneTarget)))
 			{
 				__logger.Log("/}C^92D^lx]L=miY~8[/");
-				Collection.Get(140).GetBehaviour<PhysicsBehaviour>().KinematicSetter = PhysicsBehaviour.Kinematic.Dynamic;
+				Collection.Get(140).GetBehaviour<PhysicsBehaviour>().KinematicSetter = PhysicsBehaviour.Kinematic.NotKinematic;
 				__logger.Log("P`f$#iTnt;2i*_GO!NBy");
 				Collection.Get(140).GetBehaviour<PhysicsBehaviour>().ObstacleSetter = PhysicsBehaviour.Obstacle.Nonobstacle;
 			}

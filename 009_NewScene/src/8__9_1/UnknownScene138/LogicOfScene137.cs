@@ -18,9 +18,9 @@ namespace Varwin
                 logger.Log("fPy4IPoi7ms)TqT{Nd?9");
                 yield return this.StartCoroutine(Collection.Get(154).ConnectWithAnimation(Collection.Get(71), 3));
                 logger.Log("J:n5cQpqvly(8sDHznhx");
-                Collection.Get(153).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>().GrabbingSetter = Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour.Grabbing.Disabled;
+                Collection.Get(153).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>().GrabbingSetter = Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour.Grabbing.NotGrabbable;
                 logger.Log("QAiju~*},P$-VIpARQ@S");
-                Collection.Get(153).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Disabled;
+                Collection.Get(153).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Obstacle;
                 logger.Log("abFhQ(o=dYOr!qD5j[vG");
                 Zona_balka22.Value = (object)1;
                 logger.Log("0F`q!Bcb9ZHIE:5cvW_l");
@@ -45,7 +45,7 @@ namespace Varwin
             if (VCompare.NotEmpty((object)VCompare.Equals((object)Collection.Get(156), (object)zoneTarget)))
             {
                 logger.Log("xk~|2m}l}VriO/%;(ya*");
-                Collection.Get(156).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().KinematicSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Kinematic.Enabled;
+                Collection.Get(156).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().KinematicSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Kinematic.Kinematic;
                 logger.Log("`TYp_ou0MUx;aEKL:0t2");
                 Peremenoya9.Value = (object)1;
                 logger.Log("Qhd+*ppK.7[DcN!_S~_o");

@@ -19,9 +19,6 @@ namespace Varwin {
     using Varwin.Models.Data;
     using Varwin.Data.ServerData;
     using Varwin.Log;
-    using ObjectType = Varwin.Data.ServerData.Type;
-    using BlocklyAssetType = Varwin.Types.Asset.Asset;
-    using BlocklyGameObjectType = Varwin.Types.GameObject.GameObject;
     public partial class LogicOfScene137 : SceneLogic {
         private IEnumerator OnConnectHandler2(Wrapper point, Wrapper sender) {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("(ntoMFd(X+i:9m_[}`4D");
@@ -97,9 +94,9 @@ namespace Varwin {
             Zona_palka32.ValueChanged += OnValueChanged__Zona_palka32;
             // Setup actions
             StartCoroutine(__cache_6c4146722cbb46a6820e972d707ec6a2());
-            StartCoroutine(__cache_e8c5c95b306f4fae8532b3bbbfd94ce6());
-            StartCoroutine(__cache_950c6345c1d9467ea2fc3586ec47a573());
-            StartCoroutine(__cache_b06aaff41079469dbe4a1ffb388cfeeb());
+            StartCoroutine(ResetSceneState());
+            StartCoroutine(TurnOffGravity());
+            StartCoroutine(TurnOffPlayerGravity());
         }
         protected override void Events() {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("#rX1_adopT.P|43D~sT{");

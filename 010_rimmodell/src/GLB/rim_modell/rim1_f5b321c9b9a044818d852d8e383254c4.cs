@@ -18,6 +18,8 @@ public class rim1 : global::Varwin.Public.VarwinObject
 }
 public partial class rim1Wrapper : Wrapper
 {
+    public readonly Varwin.Public.VarwinObjectDescriptor VarwinObjectDescriptor;
+    public readonly rim1 rim1_0;
 
     public rim1Wrapper(GameObject gameObject) : base(gameObject)
     {

@@ -5,6 +5,9 @@ namespace Varwin.Types.ImpactWrench1_780ce0d0566144008612d1245d2d2590
     /// </summary>
     public class ImpactWrench1Wrapper : Varwin.Wrapper
     {
+        public readonly Varwin.Public.VarwinObjectDescriptor VarwinObjectDescriptor;
+        public readonly ImpactWrench1 ImpactWrench1_0;
+
         public ImpactWrench1Wrapper(UnityEngine.GameObject gameObject) : base(gameObject)
         {
             VarwinObjectDescriptor = gameObject.GetComponent<Varwin.Public.VarwinObjectDescriptor>();

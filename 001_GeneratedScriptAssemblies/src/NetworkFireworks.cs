@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace VarwinTypesFireworks_526ca583207d4f8e8d9c3a43e0fc4232
+{
+	public class NetworkFireworks : MonoBehaviour
+	{
+	}
+}
