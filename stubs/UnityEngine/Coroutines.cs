@@ -69,7 +69,7 @@ namespace UnityEngine
             catch (Exception exception)
             {
                 finished = true;
-                Debug.LogError(exception);
+                Debug.LogError($"{exception.GetType().Name}: {exception.Message}");
             }
         }
     }
