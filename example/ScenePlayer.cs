@@ -71,6 +71,7 @@ namespace Example
         public string Execute(string line)
         {
             var words = Words(line);
+            var output = "";
             try
             {
                 switch (words.FirstOrDefault())
@@ -93,14 +94,13 @@ namespace Example
                         Get<SocketPointWrapper>(words[1]).Connect(Get<Wrapper>(words[2]));
                         break;
                     case "call" when words.Length is 3 or 4:
-                        var read = Call(Get<Wrapper>(words[1]), words[2], words.Skip(3).Select(Value).ToArray());
-                        Coroutine.RunFrame(FrameLength);
-                        return read;
+                        output = Call(Get<Wrapper>(words[1]), words[2], words.Skip(3).Select(Value).ToArray());
+                        break;
                     default:
                         return $"unknown command: {line.Trim()}";
                 }
                 Coroutine.RunFrame(FrameLength);
-                return "";
+                return output;
             }
             catch (Exception exception) when (exception is ArgumentException or FormatException or TargetInvocationException)
             {

@@ -39,6 +39,8 @@ namespace Tests
 
         private static bool Active(int id) => ((Wrapper) Collection.Get(id)).GetGameObject().activeSelf;
 
+        private static Vector3 Position(int id) => ((Wrapper) Collection.Get(id)).GetGameObject().transform.position;
+
         private static PhysicsBehaviour Physics(int id) => ((Wrapper) Collection.Get(id)).GetBehaviour<PhysicsBehaviour>();
 
         [Fact]
@@ -65,7 +67,7 @@ namespace Tests
             Assert.Equal(Player.AllowedStates.Allowed, user.IsTeleportationAllowed);
             Assert.Equal(Player.AllowedStates.Allowed, user.IsWasdMovementAllowed);
             Wrapper frame = Collection.Get(138);
-            Assert.Equal(((Wrapper) Collection.Get(99)).GetGameObject().transform.position, frame.GetGameObject().transform.position);
+            Assert.Equal(Position(99), Position(138));
             Assert.Equal(new Color(1f, 0.73f, 0f, 1f), frame.GetBehaviour<VisualizationBehaviour>().Color);
 
             player = Scenes.Start(Scenes.Scene137);
@@ -97,7 +99,7 @@ namespace Tests
                 Assert.Equal(grey, fixedPart.GetBehaviour<VisualizationBehaviour>().Color);
                 Assert.Equal(InteractionBehaviour.Grabbing.NotGrabbable, fixedPart.GetBehaviour<InteractionBehaviour>().GrabbingSetter);
                 Assert.Equal(PhysicsBehaviour.Obstacle.Obstacle, Physics(part).ObstacleSetter);
-                Assert.Equal(((Wrapper) Collection.Get(99)).GetGameObject().transform.position, nextPart.GetGameObject().transform.position);
+                Assert.Equal(Position(99), Position(next));
                 Assert.NotEqual(default, nextPart.GetBehaviour<VisualizationBehaviour>().Color);
             }
             Assert.Equal(10, (int) player.Logic.Variables["Etap"].Value);
@@ -133,7 +135,7 @@ namespace Tests
             {
                 Run(player, $"connect {socket} {rim}", "wait 2");
                 Assert.Equal(black, ((Wrapper) Collection.Get(rim)).GetBehaviour<VisualizationBehaviour>().Color);
-                Assert.Equal(((Wrapper) Collection.Get(99)).GetGameObject().transform.position, ((Wrapper) Collection.Get(next)).GetGameObject().transform.position);
+                Assert.Equal(Position(99), Position(next));
             }
 
             Run(player, "connect 171 170");
