@@ -102,7 +102,8 @@ namespace Example
                 Coroutine.RunFrame(FrameLength);
                 return output;
             }
-            catch (Exception exception) when (exception is ArgumentException or FormatException or TargetInvocationException)
+            catch (Exception exception) when (exception is ArgumentException or FormatException or TargetInvocationException or
+                TargetParameterCountException or InvalidOperationException)
             {
                 return $"cannot {line.Trim()}: {(exception.InnerException ?? exception).Message}";
             }

@@ -42,7 +42,7 @@ namespace Tests
         [Fact]
         public void FireworksWrapperDrivesTheParticleSystemAndRefusesWhatIsNotANumber()
         {
-            Scenes.Start(Scenes.Scene137);
+            var player = Scenes.Start(Scenes.Scene137);
             FireworksWrapper fireworks = Collection.Get(162);
             var particles = fireworks.GetGameObject().GetComponent<ParticleSystem>();
 
@@ -68,6 +68,12 @@ namespace Tests
             Assert.Contains("FireworksWrapper.SetSpeed cannot take \"fast\"", log);
             Assert.Equal(25.5f, particles.emission.rateOverTime.constant);
             Assert.Equal(3f, particles.main.startSpeed.constant);
+
+            // A call that the wrapper can't take is refused, and the player goes on.
+            Assert.StartsWith("cannot call 162 SetSpeed: ", player.Execute("call 162 SetSpeed"));
+            Assert.StartsWith("cannot call 162 Play 1: ", player.Execute("call 162 Play 1"));
+            Assert.StartsWith("cannot call 162 GetBehaviour: ", player.Execute("call 162 GetBehaviour"));
+            Assert.Equal("EmissionRate = 25.5", player.Execute("call 162 EmissionRate"));
         }
     }
 }
