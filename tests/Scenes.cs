@@ -12,9 +12,9 @@ namespace Tests
     {
         public static ScenePlayer Start(string layout) => new ScenePlayer(Path.Combine(AppContext.BaseDirectory, layout));
 
-        public const string Scene137 = "009_NewScene/scene137.txt";
+        public const string Scene137 = "scenes/scene137.txt";
 
-        public const string Scene139 = "002_part/scene139.txt";
+        public const string Scene139 = "scenes/scene139.txt";
 
         public static string Log(Action action)
         {
