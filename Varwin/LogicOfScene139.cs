@@ -38,23 +38,23 @@ namespace Varwin
 
 		private IEnumerator OnObjectUsedHandler1(object hand, Wrapper sender)
 		{
-		    var blocklyLogger_8uW_5z9KzZt9wH8_0o2E = BlocklyLogger.EnterScope("jl#-HyJJ1^+a|?AqjUtq");
-			blocklyLogger_8uW_5z9KzZt9wH8_0o2E.Log("Oq]9cF$qP$}/!/:y2nXZ");
+		    var blocklyLogger = BlocklyLogger.EnterScope("jl#-HyJJ1^+a|?AqjUtq");
+			blocklyLogger.Log("Oq]9cF$qP$}/!/:y2nXZ");
 			Collection.Get(122).Deactivate();
-			BlocklyLogger.ExitScope(blocklyLogger_8uW_5z9KzZt9wH8_0o2E);
+			BlocklyLogger.ExitScope(blocklyLogger);
 			yield break;
 		}
 
 		private IEnumerator OnConnectHandler1(Wrapper point, Wrapper sender)
 		{
-		    var blocklyLogger_XgJ_BCvSXNbHMaNj_c9c = BlocklyLogger.EnterScope("#h+Y4s~rVp)lFka|-vc#");
-		    blocklyLogger_XgJ_BCvSXNbHMaNj_c9c.Log("#g/N{1A}t|tu:aC9gy,W");
+		    var blocklyLogger = BlocklyLogger.EnterScope("#h+Y4s~rVp)lFka|-vc#");
+		    blocklyLogger.Log("#g/N{1A}t|tu:aC9gy,W");
 		    point.GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>().GrabbingSetter = Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour.Grabbing.Grabbable;
-		    blocklyLogger_XgJ_BCvSXNbHMaNj_c9c.Log("Qhl.6X)Vl7H)=BvbtgpT");
+		    blocklyLogger.Log("Qhl.6X)Vl7H)=BvbtgpT");
 		    point.GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Obstacle;
-		    blocklyLogger_XgJ_BCvSXNbHMaNj_c9c.Log("8{-HXNyrP)I1vZ5M$8s6");
+		    blocklyLogger.Log("8{-HXNyrP)I1vZ5M$8s6");
 		    Itog.Value = VMath.Sum(Itog.Value, 1);
-		    BlocklyLogger.ExitScope(blocklyLogger_XgJ_BCvSXNbHMaNj_c9c);
+		    BlocklyLogger.ExitScope(blocklyLogger);
 		    yield break;
 		}
 
@@ -80,22 +80,22 @@ namespace Varwin
 
 		protected override void Setup()
 		{
-		    uu.ValueChanged += ((SceneLogic.LogicVariable.ValueChangedHandler) OnValueChanged__uu);
-		    Itog.ValueChanged += ((SceneLogic.LogicVariable.ValueChangedHandler) OnValueChanged__Itog);
+		    uu.ValueChanged += OnValueChanged__uu;
+		    Itog.ValueChanged += OnValueChanged__Itog;
 			StartCoroutine(GameStartHandler1());
-			StartCoroutine(Forces1());
-			StartCoroutine(Variables2());
-			StartCoroutine(Variables1());
+			StartCoroutine(Countdown());
+			StartCoroutine(SetTimeLimit());
+			StartCoroutine(WaitForWinOrLoss());
 		}
 
 		protected override void Events()
 		{
-		    var blocklyLogger_IE2_N2oxhkZ_1_R1l_ = BlocklyLogger.EnterScope("Ew%NBXS^?gh]3Ymt2(^P");
-			blocklyLogger_IE2_N2oxhkZ_1_R1l_.Log("3vh9%NqA._1/Ju`J{0sT");
+		    var blocklyLogger = BlocklyLogger.EnterScope("Ew%NBXS^?gh]3Ymt2(^P");
+			blocklyLogger.Log("3vh9%NqA._1/Ju`J{0sT");
 			LogicUtils.AddEventHandler(this, Collection.Get(122).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>(), "OnObjectUsed", "OnObjectUsedHandler1");
-			blocklyLogger_IE2_N2oxhkZ_1_R1l_.Log("4Xnw2^XH2Lc)H,L3a+eK");
+			blocklyLogger.Log("4Xnw2^XH2Lc)H,L3a+eK");
 			LogicUtils.AddEventHandler(this, Collection.Get("Varwin.Types.SocketPoint_fb0919fb53f9494fbd35deb998deacdc.SocketPointWrapper"), "OnConnect", "OnConnectHandler1");
-			BlocklyLogger.ExitScope(blocklyLogger_IE2_N2oxhkZ_1_R1l_);
+			BlocklyLogger.ExitScope(blocklyLogger);
 		}
 
 		#region Variable and Method Utils
@@ -109,10 +109,10 @@ namespace Varwin
 		#region Game start
 		private IEnumerator GameStartHandler1()
 		{
-		    var blocklyLogger_89LrldW895_fYyt_2Iyk = BlocklyLogger.EnterScope("8@_7`oiTB.#)Mrmng~T`");
-			blocklyLogger_89LrldW895_fYyt_2Iyk.Log("zby.5!:8nM8!fDN}o`V-");
+		    var blocklyLogger = BlocklyLogger.EnterScope("8@_7`oiTB.#)Mrmng~T`");
+			blocklyLogger.Log("zby.5!:8nM8!fDN}o`V-");
 			Collection.Get(2).GravitySetter = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.Gravity.GravityOff");
-			BlocklyLogger.ExitScope(blocklyLogger_89LrldW895_fYyt_2Iyk);
+			BlocklyLogger.ExitScope(blocklyLogger);
 			yield return null;
 		}
 
@@ -121,23 +121,23 @@ namespace Varwin
 		#endregion
 
 		#region Forces
-		private IEnumerator Forces1()
+		private IEnumerator Countdown()
 		{
-		    var blocklyLogger_E2Vndu_i3_kX_nKCFbEK = BlocklyLogger.EnterScope("(--DJ)h7M-g}pS^XA_W4");
-		    blocklyLogger_E2Vndu_i3_kX_nKCFbEK.Log("Q6}$*T3W!y-=Lt2pb-kH");
+		    var blocklyLogger = BlocklyLogger.EnterScope("(--DJ)h7M-g}pS^XA_W4");
+		    blocklyLogger.Log("Q6}$*T3W!y-=Lt2pb-kH");
 			while (true)
 			{
-			    blocklyLogger_E2Vndu_i3_kX_nKCFbEK.Log("3kl!md|Ca_yu~3##E6Be");
+			    blocklyLogger.Log("3kl!md|Ca_yu~3##E6Be");
 			    uu.Value = VMath.Sum(uu.Value, -1);
-			    blocklyLogger_E2Vndu_i3_kX_nKCFbEK.Log("IPT3^Zq-3$9lH/5YjGjJ");
+			    blocklyLogger.Log("IPT3^Zq-3$9lH/5YjGjJ");
 			    yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
-			    blocklyLogger_E2Vndu_i3_kX_nKCFbEK.Log("d{=~_WWp/kK8dme37aFo");
+			    blocklyLogger.Log("d{=~_WWp/kK8dme37aFo");
 			    Collection.Get(228).SetTextBlockly(VString.Concat(uu.Value, Environment.NewLine, "секунд осталось"));
-			    blocklyLogger_E2Vndu_i3_kX_nKCFbEK.Log("g/[1sn=c3`q!tR75cyxG");
+			    blocklyLogger.Log("g/[1sn=c3`q!tR75cyxG");
 				if (VCompare.NotEmpty(VCompare.Equals(Itog.Value, 14)))
 				{
-				    blocklyLogger_E2Vndu_i3_kX_nKCFbEK.Log("4qip}9!jxT9`1e@|;(-y");
-				    BlocklyLogger.ExitScope(blocklyLogger_E2Vndu_i3_kX_nKCFbEK);
+				    blocklyLogger.Log("4qip}9!jxT9`1e@|;(-y");
+				    BlocklyLogger.ExitScope(blocklyLogger);
 				    yield break;
 				}
 				yield return null;
@@ -147,31 +147,31 @@ namespace Varwin
 		#endregion
 
 		#region Forces
-		private IEnumerator Variables1()
+		private IEnumerator WaitForWinOrLoss()
 		{
-		    var blocklyLogger_aL_MfT4ji9DJ7q2zdoME = BlocklyLogger.EnterScope("@Tjw[o-FJ4kY!)xkx,^p");
-			blocklyLogger_aL_MfT4ji9DJ7q2zdoME.Log("^McHYepy1-rV$P5A=@KR");
+		    var blocklyLogger = BlocklyLogger.EnterScope("@Tjw[o-FJ4kY!)xkx,^p");
+			blocklyLogger.Log("^McHYepy1-rV$P5A=@KR");
 			while (true)
 			{
-				blocklyLogger_aL_MfT4ji9DJ7q2zdoME.Log("[=~oZV[S`PSRSH-!l[xt");
+				blocklyLogger.Log("[=~oZV[S`PSRSH-!l[xt");
 				if (VCompare.NotEmpty(VCompare.Equals(uu.Value, 0)))
 				{
-				    blocklyLogger_aL_MfT4ji9DJ7q2zdoME.Log("}_1$TWi-8~14lN{!^lLV");
+				    blocklyLogger.Log("}_1$TWi-8~14lN{!^lLV");
 				    Collection.Get(228).SetTextBlockly(VString.Concat(uu.Value, Environment.NewLine, "Ты проиграл"));
-				    blocklyLogger_aL_MfT4ji9DJ7q2zdoME.Log("Jf,Ohw1FJ:`(~yOzJAV?");
+				    blocklyLogger.Log("Jf,Ohw1FJ:`(~yOzJAV?");
 					yield return null;
 					Scene.Load("41598f02-85e2-4613-95b7-668226cd3c6b");
 				}
-				blocklyLogger_aL_MfT4ji9DJ7q2zdoME.Log("H[56*^mZ::k8ufKiac9@");
+				blocklyLogger.Log("H[56*^mZ::k8ufKiac9@");
 				if (VCompare.NotEmpty(VCompare.Equals(Itog.Value, 14)))
 				{
-				    blocklyLogger_aL_MfT4ji9DJ7q2zdoME.Log("[7{h88,s;Q2L+F~=#`|F");
+				    blocklyLogger.Log("[7{h88,s;Q2L+F~=#`|F");
 					yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
-				    blocklyLogger_aL_MfT4ji9DJ7q2zdoME.Log(".wWQQ~(`H?u.GKU|K]fk");
-				    Collection.Get(228).SetTextBlockly("Ты победил".ToString());
-				    blocklyLogger_aL_MfT4ji9DJ7q2zdoME.Log("gi#*bo6oqW}WH(xo;|kr");
+				    blocklyLogger.Log(".wWQQ~(`H?u.GKU|K]fk");
+				    Collection.Get(228).SetTextBlockly("Ты победил");
+				    blocklyLogger.Log("gi#*bo6oqW}WH(xo;|kr");
 					yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(5));
-				    blocklyLogger_aL_MfT4ji9DJ7q2zdoME.Log("cjvp.xh9NDLv-NH9iXro");
+				    blocklyLogger.Log("cjvp.xh9NDLv-NH9iXro");
 					yield return null;
 					Scene.Load("41598f02-85e2-4613-95b7-668226cd3c6b");
 				}
@@ -187,13 +187,13 @@ namespace Varwin
 
 		#region Variables
 
-		private IEnumerator Variables2()
+		private IEnumerator SetTimeLimit()
 		{
-		    var blocklyLogger_oF29JpZTgzCt_dX_oYIE = BlocklyLogger.EnterScope(")08eXWCyU1gXP0iJf]Iz");
-			blocklyLogger_oF29JpZTgzCt_dX_oYIE.Log("|}wg~nNA?:R-piVtD4I(");
-			blocklyLogger_oF29JpZTgzCt_dX_oYIE.Log("d-9o;pHsV,ls+zNLMF1b");
+		    var blocklyLogger = BlocklyLogger.EnterScope(")08eXWCyU1gXP0iJf]Iz");
+			blocklyLogger.Log("|}wg~nNA?:R-piVtD4I(");
+			blocklyLogger.Log("d-9o;pHsV,ls+zNLMF1b");
 			uu.Value = 120;
-			BlocklyLogger.ExitScope(blocklyLogger_oF29JpZTgzCt_dX_oYIE);
+			BlocklyLogger.ExitScope(blocklyLogger);
 			yield return null;
 		}
 
