@@ -39,7 +39,7 @@ namespace Varwin
 				logger.Log("Bg@eN`M@QA4gsZR{Yj1q");
 
 				// [zona_balka_2] := 1
-				this.zona_balka_2.Value = (dynamic)1;
+				this.zona_balka_2.Value = 1;
 				logger.Log("sNZfo4o~Cu4i0c4knl[P");
 
 				// Установить препятствие на [58 box], значение Включен
@@ -80,11 +80,11 @@ namespace Varwin
 				logger.Log("}t2ODOne_z3Vz]5pPt^G");
 
 				// [Peremenoya4] := 1
-				this.Peremenoya4.Value = (dynamic)1;
+				this.Peremenoya4.Value = 1;
 				logger.Log("l}Bl7~/D9D/}v.iI4_du");
 
 				// [Etap] := 4
-				this.Etap.Value = (dynamic)4;
+				this.Etap.Value = 4;
 			}
 			BlocklyLogger.ExitScope(logger);
 			yield break;

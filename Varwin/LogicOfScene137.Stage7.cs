@@ -32,9 +32,9 @@ namespace Varwin
                 logger.Log("Fl[P%b}#p3SHm1uAuis}");
                 Zona_palka32.Value = 1;
                 logger.Log("|{kr}Nc(oa@q(uG}98_!");
-                ((dynamic) Collection.Get(147).GetBehaviour<VisualizationBehaviour>()).ChangeObjectColor((Color) new Color(0.39f, 0.39f, 0.39f, 1f));
+                ((dynamic) Collection.Get(147).GetBehaviour<VisualizationBehaviour>()).ChangeObjectColor(new Color(0.39f, 0.39f, 0.39f, 1f));
                 logger.Log(",syAdZT*-H]3Xs++h7cZ");
-                ((dynamic) Collection.Get(149).GetBehaviour<VisualizationBehaviour>()).ChangeObjectColor((Color) new Color(0f, 1f, 0.95f, 1f));
+                ((dynamic) Collection.Get(149).GetBehaviour<VisualizationBehaviour>()).ChangeObjectColor(new Color(0f, 1f, 0.95f, 1f));
                 logger.Log("9T@eff6+$=-.Dbx4nvra");
                 Collection.Get(46).Activate();
             }
@@ -46,7 +46,7 @@ namespace Varwin
         {
             var logger = BlocklyLogger.EnterScope("PD[A,jpiN[__^9EqF#~x");
             logger.Log("n#bM}3_y!zzd#NpvatSt");
-            if ((bool) VCompare.NotEmpty(VCompare.Equals(Collection.Get(149), zoneTarget)))
+            if (VCompare.NotEmpty(VCompare.Equals(Collection.Get(149), zoneTarget)))
             {
                 logger.Log("Qj)yxT8CC$mdl2b!=sdl");
                 ((dynamic) Collection.Get(149).GetBehaviour<PhysicsBehaviour>()).KinematicSetter = PhysicsBehaviour.Kinematic.Kinematic;

@@ -11,7 +11,7 @@ namespace Varwin
         {
             var logger = BlocklyLogger.EnterScope("BV0R[?$#vSYQMJ6qIbtL");
             logger.Log("kh-!eCc0PS3/|IBzP/?z");
-            if (VCompare.NotEmpty(VCompare.NotEmpty(VCompare.Equals(Etap.Value, 8)) && VCompare.NotEmpty(VCompare.Equals((object)Collection.Get(137), (object)zoneTarget))))
+            if (VCompare.NotEmpty(VCompare.NotEmpty(VCompare.Equals(Etap.Value, 8)) && VCompare.NotEmpty(VCompare.Equals(Collection.Get(137), zoneTarget))))
             {
                 logger.Log("At@F(t_`1c;8]r#9_$BY");
                 Collection.Get(10).Play();
@@ -22,7 +22,7 @@ namespace Varwin
                 logger.Log("QAiju~*},P$-VIpARQ@S");
                 Collection.Get(153).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ObstacleSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Obstacle.Obstacle;
                 logger.Log("abFhQ(o=dYOr!qD5j[vG");
-                Zona_balka22.Value = (object)1;
+                Zona_balka22.Value = 1;
                 logger.Log("0F`q!Bcb9ZHIE:5cvW_l");
                 Collection.Get(153).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.VisualizationBehaviour>().ChangeObjectColor(new UnityEngine.Color(0.39f, 0.39f, 0.39f, 1f));
                 logger.Log("4m(,,.[:FIPP~tUdU.*[");
@@ -42,14 +42,14 @@ namespace Varwin
         {
             var logger = BlocklyLogger.EnterScope("OVF6VT/jlue7_rD?U#^O");
             logger.Log("zY@^_K_|?gr_VA1Tu6|h");
-            if (VCompare.NotEmpty((object)VCompare.Equals((object)Collection.Get(156), (object)zoneTarget)))
+            if (VCompare.NotEmpty(VCompare.Equals(Collection.Get(156), zoneTarget)))
             {
                 logger.Log("xk~|2m}l}VriO/%;(ya*");
                 Collection.Get(156).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().KinematicSetter = Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Kinematic.Kinematic;
                 logger.Log("`TYp_ou0MUx;aEKL:0t2");
-                Peremenoya9.Value = (object)1;
+                Peremenoya9.Value = 1;
                 logger.Log("Qhd+*ppK.7[DcN!_S~_o");
-                Etap.Value = (object)9;
+                Etap.Value = 9;
             }
             BlocklyLogger.ExitScope(logger);
             yield break;

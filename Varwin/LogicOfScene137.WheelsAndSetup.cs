@@ -93,7 +93,7 @@ namespace Varwin {
             Zona_balka1.ValueChanged += OnValueChanged__Zona_balka1;
             Zona_palka32.ValueChanged += OnValueChanged__Zona_palka32;
             // Setup actions
-            StartCoroutine(__cache_6c4146722cbb46a6820e972d707ec6a2());
+            StartCoroutine(GameStartHandler1());
             StartCoroutine(ResetSceneState());
             StartCoroutine(TurnOffGravity());
             StartCoroutine(TurnOffPlayerGravity());
@@ -170,7 +170,7 @@ namespace Varwin {
             LogicUtils.AddEventHandler(this, Collection.Get(171), "OnConnect", "OnConnectHandler4");
             BlocklyLogger.ExitScope(logger);
         }
-        private IEnumerator __cache_6c4146722cbb46a6820e972d707ec6a2() {
+        private IEnumerator GameStartHandler1() {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("yX!}(Mj5HvxwH=;Os/.C");
             logger.Log("^mYI`w^3z1u`O#Jvc9A6");
             ((dynamic)Collection.Get(2)).GravitySetter = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.Gravity.GravityOff");

@@ -11,7 +11,7 @@ namespace Varwin.Types.frame_1e79017897da456682d363b9f4bb283c
         public frameWrapper(GameObject gameObject) : base(gameObject)
         {
             VarwinObjectDescriptor = gameObject.GetComponent<Varwin.Public.VarwinObjectDescriptor>();
-            frame_0 = (global::Varwin.Types.frame_1e79017897da456682d363b9f4bb283c.frame)((Component)this.VarwinObjectDescriptor).GetComponentInChildren<Varwin.Public.VarwinObject>(true);
+            frame_0 = (global::Varwin.Types.frame_1e79017897da456682d363b9f4bb283c.frame)this.VarwinObjectDescriptor.GetComponentInChildren<Varwin.Public.VarwinObject>(true);
         }
     }
 }
