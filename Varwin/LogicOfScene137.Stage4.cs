@@ -8,7 +8,7 @@ using Varwin.Public;
 using Varwin.WWW;
 using Varwin.Core.Behaviours;
 using UnityEngine;
-using VarwinTypes;
+using Varwin.Types;
 
 namespace Varwin
 {

@@ -22,7 +22,6 @@ namespace Varwin.UI.VarwinCanvasUI { }
 namespace Varwin.VRInput.ControllerSchemes { }
 namespace Varwin.WWW { }
 namespace Varwin.WWWTypes { }
-namespace VarwinTypes { }
 
 namespace Unity.Netcode
 {

@@ -13,7 +13,6 @@ using Varwin.WWWTypes;
 using Object = UnityEngine.Object;
 using Action = Varwin.Action;
 using ParticlesSystemLibrary;
-using VarwinTypesFireworks_526ca583207d4f8e8d9c3a43e0fc4232;
 namespace Varwin.Types.Fireworks_526ca583207d4f8e8d9c3a43e0fc4232
 {
 	public class FireworksWrapper : Wrapper

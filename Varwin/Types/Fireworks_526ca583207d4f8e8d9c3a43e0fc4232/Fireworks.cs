@@ -1,7 +1,7 @@
 using UnityEngine;
 using Varwin.Public;
 
-namespace VarwinTypesFireworks_526ca583207d4f8e8d9c3a43e0fc4232
+namespace Varwin.Types.Fireworks_526ca583207d4f8e8d9c3a43e0fc4232
 {
 	[RequireComponent(typeof(ParticleSystem))]
 	public class Fireworks : VarwinObject
